@@ -84,5 +84,22 @@ namespace Trivia.Tests
             game.add("Jakub");
             Assert.That(game.howManyPlayers(), Is.EqualTo(1));
         }
+
+        [Test]
+        public void
+            Given_TwoPlayers_When_ThreeAnswersAreCorrect_Then_TheTurnPassesAndWrapsToTheFirst()
+        {
+            var output = new StringWriter();
+            Console.SetOut(output);
+            var game = new Game(new InMemoryGameStore());
+            game.add("Ann");
+            game.add("Bob");
+            game.wasCorrectlyAnswered();
+            game.wasCorrectlyAnswered();
+            game.wasCorrectlyAnswered();
+            Assert.That(output.GetStringBuilder().ToString(),
+                Is.StringContaining("Ann now has 1 Gold Coins.").And.StringContaining("Bob now has 1 Gold Coins.")
+                    .And.StringContaining("Ann now has 2 Gold Coins."));
+        }
     }
 }
