@@ -9,7 +9,7 @@ namespace Trivia.Tests
     public class TriviaTests
     {
         [Test]
-        public void Given_PlayerNotInBox_WhenPlayerAnswersCorrectly_ThenTheResponseContainsTypo()
+        public void Given_PlayerNotInBox_WhenPlayerAnswersCorrectly_ThenTheResponseContainsNoTypo()
         {
             var output = new StringWriter();
             Console.SetOut(output);
